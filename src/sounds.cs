@@ -1,0 +1,31 @@
+/*
+ * Keeps one looping background clip playing. The object survives scene loads, and the AudioSource
+ * it adds is exposed through the static SoundSource.
+ */
+using UnityEngine;
+
+public class sounds : MonoBehaviour {
+	
+	public AudioClip SoundClip;
+	public static AudioSource SoundSource;
+	
+	
+	void Awake() 
+	{
+         DontDestroyOnLoad(gameObject);
+     	 
+    }
+	void Start () 
+	{
+		SoundSource = gameObject.AddComponent<AudioSource>();
+		SoundSource.Stop();
+		SoundSource.clip = SoundClip;
+		SoundSource.PlayDelayed(0.5f);
+		SoundSource.Play();
+		SoundSource.loop = true;
+	}
+	void Update () 
+	{
+	
+	}
+}

@@ -1,0 +1,26 @@
+/*
+ * Brake button: bikemove.brake is true while this object is pressed and false once it is released.
+ */
+using UnityEngine;
+
+public class stop : MonoBehaviour {
+	// Use this for initialization
+	void Start () 
+	{
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+	
+	void OnMouseDown()
+	{
+		bikemove.brake=true;
+	}
+	
+	void OnMouseUp()
+	{
+		bikemove.brake=false;
+	}
+}
