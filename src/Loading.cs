@@ -23,7 +23,7 @@ public class Loading : MonoBehaviour {
 		loadingText = GameObject.Find("LoadingText").guiTexture;
 		
 		loadingText.pixelInset = new Rect(0,Screen.height/50,Screen.width/3.5f,Screen.height/10	);
-		
+		InvokeRepeating("FlashLoadingLabel", interval, interval);
 	}
 	
 	// Update is called once per frame

@@ -1077,7 +1077,9 @@ public class MenuPage : MonoBehaviour
 	void lvlsunloak()
 	{
 		if(PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs) > 1) {
+			if(GameObject.Find("Lvlselectionlvl2_lock") != null){
 			GameObject.Find("Lvlselectionlvl2_lock").SetActive(false);
+			}
 			GameObject.Find("Lvlselectionlvl2").guiTexture.texture = Resources.Load("LEVEL SELECTION/LEVEL_02") as Texture2D;
 		}
 		else {
@@ -1086,7 +1088,9 @@ public class MenuPage : MonoBehaviour
 		}
 		if(PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs) > 2) {
 			GameObject.Find("Lvlselectionlvl3").guiTexture.texture = Resources.Load("LEVEL SELECTION/LEVEL_03") as Texture2D;
+			if(GameObject.Find("Lvlselectionlvl3_lock") != null){
 			GameObject.Find("Lvlselectionlvl3_lock").SetActive(false);
+			}
 		}
 		else
 		{
@@ -1094,7 +1098,9 @@ public class MenuPage : MonoBehaviour
 			GameObject.Find("Lvlselectionlvl3_lock").guiTexture.pixelInset = new Rect(( Screen.width/-22.5f),(Screen.height/-4.4f),(Screen.width/8f),(Screen.height/16f));
 		}
 		if(PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs) > 3) {
+			if(GameObject.Find("Lvlselectionlvl4_lock") != null){
 			GameObject.Find("Lvlselectionlvl4_lock").SetActive(false);
+			}
 			GameObject.Find("Lvlselectionlvl4").guiTexture.texture = Resources.Load("LEVEL SELECTION/LEVEL_04") as Texture2D;
 		}
 		else {
