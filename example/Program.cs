@@ -64,20 +64,22 @@ public static class Program
 				return true;
 			case "show":
 				if (rest == "") ShowScreen();
-				else if (Named(rest) != null) Show(Named(rest));
+				else Show(Named(rest));
 				return true;
 			case "load":
 				Host.Load(rest);
 				Host.Frame();
 				return true;
 			case "send":
-				if (Named(words[1]) != null) Named(words[1]).SendMessage(words[2], words.Length > 3 ? words[3] : null);
+				Named(words[1])?.SendMessage(words[2], words.Length > 3 ? words[3] : null);
 				return true;
 			case "collide":
-				if (Named(words[1]) != null && Named(words[2]) != null) Named(words[1]).SendMessage("OnCollisionEnter", new Collision { gameObject = Named(words[2]) });
+				var other = Named(words[2]);
+				if (other != null) Named(words[1])?.SendMessage("OnCollisionEnter", new Collision { gameObject = other });
 				return true;
 			case "move":
-				if (Named(words[1]) != null) Named(words[1]).transform.position = new Vector3(Number(words[2]), Number(words[3]), Number(words[4]));
+				var moved = Named(words[1]);
+				if (moved != null) moved.transform.position = new Vector3(Number(words[2]), Number(words[3]), Number(words[4]));
 				return true;
 			default:
 				Console.WriteLine("unknown command: " + words[0]);
@@ -128,6 +130,7 @@ public static class Program
 	/// <summary>An object's place, then what each of its components holds.</summary>
 	static void Show(GameObject o)
 	{
+		if (o == null) return;
 		Console.WriteLine(o.name + (o.activeInHierarchy ? " active" : " inactive") + " position " + o.transform.position
 			+ " rotation " + Angles(o.transform.rotation) + " scale " + o.transform.localScale);
 		foreach (var c in Host.ComponentsOf(o).Where(c => !(c is Transform)))
