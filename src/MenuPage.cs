@@ -1108,6 +1108,9 @@ public class MenuPage : MonoBehaviour
 			GameObject.Find("Lvlselectionlvl4_lock").guiTexture.pixelInset = new Rect(( Screen.width/-22.5f),(Screen.height/-4.4f),(Screen.width/8f),(Screen.height/16f));
 		}
 		if(PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs) > 4){
+			if(GameObject.Find("Lvlselectionlvl5_lock") != null){
+			GameObject.Find("Lvlselectionlvl5_lock").SetActive(false);
+			}
 			GameObject.Find("Lvlselectionlvl5").guiTexture.texture = Resources.Load("LEVEL SELECTION/LEVEL_05") as Texture2D;
 		}
 		else {
@@ -1115,6 +1118,9 @@ public class MenuPage : MonoBehaviour
 			GameObject.Find("Lvlselectionlvl5_lock").guiTexture.pixelInset = new Rect(( Screen.width/-22.5f),(Screen.height/-4.4f),(Screen.width/8f),(Screen.height/16f));
 		}
 		if(PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs) > 5){
+			if(GameObject.Find("Lvlselectionlvl6_lock") != null){
+			GameObject.Find("Lvlselectionlvl6_lock").SetActive(false);
+			}
 			GameObject.Find("Lvlselectionlvl6").guiTexture.texture = Resources.Load("LEVEL SELECTION/LEVEL_06") as Texture2D;
 		}
 		else {
@@ -1122,6 +1128,9 @@ public class MenuPage : MonoBehaviour
 			GameObject.Find("Lvlselectionlvl6_lock").guiTexture.pixelInset = new Rect(( Screen.width/-22.5f),(Screen.height/-4.4f),(Screen.width/8f),(Screen.height/16f));
 		}
 		if(PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs) > 6){
+			if(GameObject.Find("Lvlselectionlvl7_lock") != null){
+			GameObject.Find("Lvlselectionlvl7_lock").SetActive(false);
+			}
 			GameObject.Find("Lvlselectionlvl7").guiTexture.texture = Resources.Load("LEVEL SELECTION/LEVEL_07") as Texture2D;
 		}
 		else {
@@ -1129,6 +1138,9 @@ public class MenuPage : MonoBehaviour
 			GameObject.Find("Lvlselectionlvl7_lock").guiTexture.pixelInset = new Rect(( Screen.width/-22.5f),(Screen.height/-4.4f),(Screen.width/8f),(Screen.height/16f));
 		}
 		if(PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs) > 7){
+			if(GameObject.Find("Lvlselectionlvl8_lock") != null){
+			GameObject.Find("Lvlselectionlvl8_lock").SetActive(false);
+			}
 			GameObject.Find("Lvlselectionlvl8").guiTexture.texture = Resources.Load("LEVEL SELECTION/LEVEL_08") as Texture2D;
 		}
 		else {
@@ -1136,6 +1148,9 @@ public class MenuPage : MonoBehaviour
 			GameObject.Find("Lvlselectionlvl8_lock").guiTexture.pixelInset = new Rect(( Screen.width/-22.5f),(Screen.height/-4.4f),(Screen.width/8f),(Screen.height/16f));
 		}
 		if(PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs) > 8){
+			if(GameObject.Find("Lvlselectionlvl9_lock") != null){
+			GameObject.Find("Lvlselectionlvl9_lock").SetActive(false);
+			}
 			GameObject.Find("Lvlselectionlvl9").guiTexture.texture = Resources.Load("LEVEL SELECTION/LEVEL_09") as Texture2D;
 		}
 		else {
@@ -1143,6 +1158,9 @@ public class MenuPage : MonoBehaviour
 			GameObject.Find("Lvlselectionlvl9_lock").guiTexture.pixelInset = new Rect(( Screen.width/-22.5f),(Screen.height/-4.4f),(Screen.width/8f),(Screen.height/16f));
 		}
 		if(PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs) > 9){
+			if(GameObject.Find("Lvlselectionlvl10_lock") != null){
+			GameObject.Find("Lvlselectionlvl10_lock").SetActive(false);
+			}
 			GameObject.Find("Lvlselectionlvl10").guiTexture.texture = Resources.Load("LEVEL SELECTION/LEVEL_10") as Texture2D;
 		}
 		else {
@@ -1150,6 +1168,9 @@ public class MenuPage : MonoBehaviour
 			GameObject.Find("Lvlselectionlvl10_lock").guiTexture.pixelInset = new Rect(( Screen.width/-22.5f),(Screen.height/-4.4f),(Screen.width/8f),(Screen.height/16f));
 		}
 		if(PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs) > 10){
+			if(GameObject.Find("Lvlselectionlvl11_lock") != null){
+			GameObject.Find("Lvlselectionlvl11_lock").SetActive(false);
+			}
 			GameObject.Find("Lvlselectionlvl11").guiTexture.texture = Resources.Load("LEVEL SELECTION/LEVEL_11") as Texture2D;
 		}
 		else {
@@ -1157,6 +1178,9 @@ public class MenuPage : MonoBehaviour
 			GameObject.Find("Lvlselectionlvl11_lock").guiTexture.pixelInset = new Rect(( Screen.width/-22.5f),(Screen.height/-4.4f),(Screen.width/8f),(Screen.height/16f));
 		}
 		if(PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs) > 11){
+			if(GameObject.Find("Lvlselectionlvl12_lock") != null){
+			GameObject.Find("Lvlselectionlvl12_lock").SetActive(false);
+			}
 			GameObject.Find("Lvlselectionlvl12").guiTexture.texture = Resources.Load("LEVEL SELECTION/LEVEL_12") as Texture2D;
 		}
 		else {
@@ -1164,6 +1188,9 @@ public class MenuPage : MonoBehaviour
 			GameObject.Find("Lvlselectionlvl12_lock").guiTexture.pixelInset = new Rect(( Screen.width/-22.5f),(Screen.height/-4.4f),(Screen.width/8f),(Screen.height/16f));
 		}
 		if(PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs) > 12){
+			if(GameObject.Find("Lvlselectionlvl13_lock") != null){
+			GameObject.Find("Lvlselectionlvl13_lock").SetActive(false);
+			}
 			GameObject.Find("Lvlselectionlvl13").guiTexture.texture = Resources.Load("LEVEL SELECTION/LEVEL_13") as Texture2D;
 		}
 		else {
@@ -1171,6 +1198,9 @@ public class MenuPage : MonoBehaviour
 			GameObject.Find("Lvlselectionlvl13_lock").guiTexture.pixelInset = new Rect(( Screen.width/-22.5f),(Screen.height/-4.4f),(Screen.width/8f),(Screen.height/16f));
 		}
 		if(PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs) > 13){
+			if(GameObject.Find("Lvlselectionlvl14_lock") != null){
+			GameObject.Find("Lvlselectionlvl14_lock").SetActive(false);
+			}
 			GameObject.Find("Lvlselectionlvl14").guiTexture.texture = Resources.Load("LEVEL SELECTION/LEVEL_14") as Texture2D;
 		}
 		else {
@@ -1178,6 +1208,9 @@ public class MenuPage : MonoBehaviour
 			GameObject.Find("Lvlselectionlvl14_lock").guiTexture.pixelInset = new Rect(( Screen.width/-22.5f),(Screen.height/-4.4f),(Screen.width/8f),(Screen.height/16f));
 		}
 		if(PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs) > 14){
+			if(GameObject.Find("Lvlselectionlvl15_lock") != null){
+			GameObject.Find("Lvlselectionlvl15_lock").SetActive(false);
+			}
 			GameObject.Find("Lvlselectionlvl15").guiTexture.texture = Resources.Load("LEVEL SELECTION/LEVEL_15") as Texture2D;
 		}
 		else {
@@ -1605,7 +1638,7 @@ public class MenuPage : MonoBehaviour
 	}
 	void lightmove2()
 	{
-		iTween.ScaleTo(light.gameObject, iTween.Hash("x", 20, "time", 5f,  "delay",0, "easetype", "linear"));
+		iTween.MoveTo(light.gameObject, iTween.Hash("x", 20, "time", 5f,  "delay",0, "easetype", "linear"));
 		Invoke("lightmove1", 8f);
 		
 	}

@@ -37,15 +37,14 @@ public class MenuTests : GameTest
 	[Fact]
 	public void LevelSelectionShowsFifteenLevelsAndLocksOnlyAboveTheUnlocked()
 	{
-		Save("TotalUnlockedLevs=3\n");
+		Save("TotalUnlockedLevs=6\n");
 		OpenLevelSelection();
 		Assert.Equal(1, Count("sound: titleFadeOff"));
-		Assert.Equal(3, PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs));
+		Assert.Equal(6, PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs));
 		for (int i = 2; i <= 15; i++) Assert.Equal("LEVEL_" + i.ToString("00"), Texture("Lvlselectionlvl" + i));
 		Assert.Equal(new[] { 0.5f, 0.5f, 0.5f, 0f }, new[] { 1, 2, 3, 4 }.Select(i => Gui("Lvlselectionlvl" + i).color.a));
-		Assert.False(Named("Lvlselectionlvl2_lock").activeSelf);
-		Assert.False(Named("Lvlselectionlvl3_lock").activeSelf);
-		for (int i = 4; i <= 15; i++) AssertRect(new Rect(1280 * 0.3f + 0.2f * 1280 * ((i - 1) % 3) - 1280 / 22.5f, 360 - 720 / 4.4f, 160, 45), Gui("Lvlselectionlvl" + i + "_lock").GetScreenRect());
+		for (int i = 2; i <= 6; i++) Assert.False(Named("Lvlselectionlvl" + i + "_lock").activeSelf);
+		for (int i = 7; i <= 15; i++) AssertRect(new Rect(1280 * 0.3f + 0.2f * 1280 * ((i - 1) % 3) - 1280 / 22.5f, 360 - 720 / 4.4f, 160, 45), Gui("Lvlselectionlvl" + i + "_lock").GetScreenRect());
 	}
 
 	[Fact]
@@ -103,7 +102,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void BackFromTheBikeSelectionReturnsToAWorkingLevelSelection()
 	{
-		Save("TotalUnlockedLevs=3\n");
+		Save("TotalUnlockedLevs=6\n");
 		OpenLevelSelection();
 		Run("tap Lvlselectionlvl2", "wait 2.1", "tap Ugbackbtn", "wait 1.2");
 		Assert.DoesNotContain(Host.Log, l => l.StartsWith("error:"));
