@@ -1,13 +1,15 @@
+using UnityEngine;
+
 /// <summary>
 /// Places a visual wheel on its WheelCollider every frame. It sits at the ground contact lifted by
 /// the radius, or at full suspension drop when the ray misses, and it spins according to rpm.
 /// </summary>
-public class wheelalignment:UnityEngine.MonoBehaviour
+public class wheelalignment:MonoBehaviour
 {
 	private float rotationvalue;
 	
-	public  UnityEngine.WheelCollider corresponding;	
-	private UnityEngine.WheelHit ishit;
+	public  WheelCollider corresponding;	
+	private WheelHit groundhit;
 	public static bool isair;
 	
 	void Start () 
@@ -17,9 +19,9 @@ public class wheelalignment:UnityEngine.MonoBehaviour
 
 	void Update () 
 	{
-		UnityEngine.Vector3 wheelposition=corresponding.transform.TransformPoint(corresponding.center);
-		UnityEngine.RaycastHit raycasthit;
-		if(UnityEngine.Physics.Raycast(wheelposition,-corresponding.transform.up,out raycasthit,corresponding.suspensionDistance+corresponding.radius))
+		Vector3 wheelposition=corresponding.transform.TransformPoint(corresponding.center);
+		RaycastHit raycasthit;
+		if(Physics.Raycast(wheelposition,-corresponding.transform.up,out raycasthit,corresponding.suspensionDistance+corresponding.radius))
 		{
 			transform.position=raycasthit.point+corresponding.transform.up*corresponding.radius;
 		}
@@ -27,11 +29,11 @@ public class wheelalignment:UnityEngine.MonoBehaviour
 			transform.position=wheelposition-corresponding.transform.up*corresponding.suspensionDistance;
 		
 		// rpm times 6 gives degrees per second: 60 rpm is one turn a second, which is 360 degrees.
-		rotationvalue+=corresponding.rpm*6*UnityEngine.Time.deltaTime;
+		rotationvalue+=corresponding.rpm*6*Time.deltaTime;
 		
-		transform.rotation=corresponding.transform.rotation*UnityEngine.Quaternion.Euler(0,corresponding.steerAngle-90,-rotationvalue);
+		transform.rotation=corresponding.transform.rotation*Quaternion.Euler(0,corresponding.steerAngle-90,-rotationvalue);
 		
-		if(corresponding.GetGroundHit(out ishit))
+		if(corresponding.GetGroundHit(out groundhit))
 		{
 			// isair is static and shared, so with several wheels it holds the result of whichever
 			// wheel updated last.
