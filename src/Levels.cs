@@ -64,7 +64,7 @@ public class Levels : MonoBehaviour {
 	private void MovementControl(Vector2 position){
 		if(backBg.GetScreenRect().Contains(position))
 		{
-			backBg.guiTexture.color  =selectedOverColor;
+			backBg.color  =selectedOverColor;
 			// This must be set before LoadLevel, because the loading scene reads this static to
 			// know which scene to stream.
 			Loading.levelName = "bikeselection";

@@ -147,7 +147,7 @@ public class settingsAllign : MonoBehaviour {
 	
 	void fbShareSuccess()
 	{
-		ShareonFB.guiTexture.texture = shareSuccess;
+		ShareonFB.texture = shareSuccess;
 	}
 
 	void Update () 
@@ -172,7 +172,7 @@ public class settingsAllign : MonoBehaviour {
 		if(homebtn.GetScreenRect().Contains(position))
 		{
 			// The tint lasts only until the scene change, because LoadLevel replaces this screen.
-			homebtn.guiTexture.color = selectedOverColor;
+			homebtn.color = selectedOverColor;
 			Application.LoadLevel("Menu");
 		}
 		
